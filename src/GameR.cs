@@ -1,0 +1,3 @@
+public class GameR {
+	public static GameState gameState;
+}
