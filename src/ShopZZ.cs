@@ -53,7 +53,7 @@ public class ShopZZ : MonoBehaviour {
 		coins.text = "" + PlayerRManager.player.coins;
 	}
 
-	static Dictionary <string,int> mg = new Dictionary<string, int>() {{ "50000.coins", 15000},
+	static Dictionary <string,int> productCoins = new Dictionary<string, int>() {{ "50000.coins", 15000},
 		{ "105000.coins", 31000},
 		{ "170000.coins", 48000},
 		{ "300000.coins", 82000},
@@ -63,7 +63,7 @@ public class ShopZZ : MonoBehaviour {
 		{ "3600000.coins", 900000}
 	};
 
-	static Dictionary <string,int> mh = new Dictionary<string, int>() {{ "Item1", 15000},
+	static Dictionary <string,int> itemCoins = new Dictionary<string, int>() {{ "Item1", 15000},
 		{ "Item2", 31000},
 		{ "Item3", 48000},
 		{ "Item4", 82000},
